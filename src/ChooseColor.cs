@@ -31,8 +31,8 @@ public class ChooseColor : MonoBehaviour
 		private void extractColors ()
 		{
 				if (PlayerPrefs.HasKey ("baseColor") && PlayerPrefs.HasKey ("partsColor")) {			
-						baseColor = PlayerPrefs.GetInt("baseColor");;
-						partsColor = PlayerPrefs.GetInt("partsColor");;
+						baseColor = PlayerPrefs.GetInt("baseColor");
+						partsColor = PlayerPrefs.GetInt("partsColor");
 
 						// Unpacks 0xRRGGBB; for 0x33CC99 this gives R 51, G 204, B 153. Bits above
 						// 24 are dropped by the masks.
@@ -65,7 +65,7 @@ public class ChooseColor : MonoBehaviour
 
 						// The int overload excludes its maximum, so mix is 0, 1 or 2 and one
 						// branch below always runs.
-						int mix = (int)UnityEngine.Random.Range (0, 3);			
+						int mix = UnityEngine.Random.Range (0, 3);			
 		
 						Debug.Log("mix:" + mix);
 						// Each mix moves the strong red value into a different channel of the dark
