@@ -16,13 +16,13 @@ public class Shop : MonoBehaviour {
 	public AudioClip coinsAudio;
 
 	/// <summary>
-	/// Index i ties together strTop, prizeTop, ownTop and skinTop, so all four must keep the same
+	/// Index i ties together strTop, priceTop, ownTop and skinTop, so all four must keep the same
 	/// order and length; the same holds for the shorts arrays.
 	/// </summary>
 	string[] strTop={"whiteTop","pinkTop","redTop","greenTop","blueTop","blackTop"};
 	string[] strShorts={"whiteShorts","pinkShorts","redShorts","greenShorts","blueShorts","blackShorts"};
-	int[] prizeTop={10,20,25,30,35,40};
-	int[] prizeShorts={10,20,25,30,35,40};
+	int[] priceTop={10,20,25,30,35,40};
+	int[] priceShorts={10,20,25,30,35,40};
 	/// <summary>
 	/// Read when the component is created, so the sizes follow the screen at load time, not later
 	/// resizes; on a 1000-pixel-wide screen each button is 280 pixels.
@@ -126,13 +126,13 @@ public class Shop : MonoBehaviour {
 						// coins a 30-coin item is refused and nothing changes.
 						if (ownTop [i] == 0) {
 							int coins=PlayerPrefs.GetInt("coins",0);
-							if(coins-prizeTop[i]>=0){
+							if(coins-priceTop[i]>=0){
 								audio.PlayOneShot(coinsAudio);
 								// Buying also wears the item, so the tick moves to it in the same
 								// frame.
 								Memory.setOwnedTop(strTop[i]);
 								ownTop[i]=1;
-								coins-=prizeTop[i];
+								coins-=priceTop[i];
 								// Saved straight away so the spent coins persist even if the app
 								// closes before leaving the shop.
 								PlayerPrefs.SetInt("coins",coins);
@@ -161,18 +161,18 @@ public class Shop : MonoBehaviour {
 						GUI.skin = coin;
 						GUI.Box (new Rect (Screen.width / 10 + (i * buttonWidth + buttonWidth / 5), buttonWidth - buttonWidth / 9, buttonWidth / 5, buttonWidth / 5), string.Empty);
 						GUI.skin = none;
-						GUI.Box (new Rect (Screen.width / 10 + (i * buttonWidth), buttonWidth - buttonWidth / 9, buttonWidth, buttonWidth / 5), string.Empty + prizeTop [i]);
+						GUI.Box (new Rect (Screen.width / 10 + (i * buttonWidth), buttonWidth - buttonWidth / 9, buttonWidth, buttonWidth / 5), string.Empty + priceTop [i]);
 					}
 				}else{
 					GUI.skin = (GUISkin)skinTop[i];
 					if ( GUI.Button (new Rect ((Screen.width / 10) + (i * buttonWidth)-(3*buttonWidth), Screen.height/2, buttonWidth, buttonWidth), string.Empty)) {							
 						if (ownTop [i] == 0) {
 							int coins=PlayerPrefs.GetInt("coins",0);
-							if(coins-prizeTop[i]>=0){
+							if(coins-priceTop[i]>=0){
 								audio.PlayOneShot(coinsAudio);
 								Memory.setOwnedTop(strTop[i]);
 								ownTop[i]=1;
-								coins-=prizeTop[i];
+								coins-=priceTop[i];
 								PlayerPrefs.SetInt("coins",coins);
                                 PlayerPrefs.Save();
                                 Memory.setWearTop(strTop[i]);
@@ -195,7 +195,7 @@ public class Shop : MonoBehaviour {
 						GUI.skin = coin;
 						GUI.Box (new Rect ((Screen.width / 10) + (i * buttonWidth + buttonWidth / 5)-(3*buttonWidth), Screen.height-(buttonWidth / 4.8f), buttonWidth / 5, buttonWidth / 5), string.Empty);
 						GUI.skin = none;
-						GUI.Box (new Rect ((Screen.width / 10) + (i * buttonWidth)-(3*buttonWidth), Screen.height-(buttonWidth / 4.8f), buttonWidth, buttonWidth / 5), string.Empty + prizeTop [i]);
+						GUI.Box (new Rect ((Screen.width / 10) + (i * buttonWidth)-(3*buttonWidth), Screen.height-(buttonWidth / 4.8f), buttonWidth, buttonWidth / 5), string.Empty + priceTop [i]);
 					}
 				}
 			}
@@ -215,11 +215,11 @@ public class Shop : MonoBehaviour {
 					if (GUI.Button (new Rect ((Screen.width / 10) + (i * buttonWidth), 0, buttonWidth, buttonWidth), string.Empty)) {							
 						if (ownShorts [i] == 0) {
 							int coins=PlayerPrefs.GetInt("coins",0);
-							if(coins-prizeShorts[i]>=0){
+							if(coins-priceShorts[i]>=0){
 								audio.PlayOneShot(coinsAudio);
 								Memory.setOwnedShorts(strShorts[i]);
 								ownShorts[i]=1;
-								coins-=prizeShorts[i];
+								coins-=priceShorts[i];
 								PlayerPrefs.SetInt("coins",coins);
                                 PlayerPrefs.Save();
                                 Memory.setWearShorts(strShorts[i]);
@@ -240,18 +240,18 @@ public class Shop : MonoBehaviour {
 						GUI.skin = coin;
 						GUI.Box (new Rect (Screen.width / 10 + (i * buttonWidth + buttonWidth / 5), buttonWidth - buttonWidth / 9, buttonWidth / 5, buttonWidth / 5), string.Empty);
 						GUI.skin = none;
-						GUI.Box (new Rect (Screen.width / 10 + (i * buttonWidth), buttonWidth - buttonWidth / 9, buttonWidth, buttonWidth / 5), string.Empty + prizeShorts [i]);
+						GUI.Box (new Rect (Screen.width / 10 + (i * buttonWidth), buttonWidth - buttonWidth / 9, buttonWidth, buttonWidth / 5), string.Empty + priceShorts [i]);
 					}
 				}else{
 					GUI.skin = (GUISkin)skinShorts[i];
 					if ( GUI.Button (new Rect ((Screen.width / 10) + (i * buttonWidth)-(3*buttonWidth), Screen.height/2, buttonWidth, buttonWidth), string.Empty)) {							
 						if (ownShorts [i] == 0) {
 							int coins=PlayerPrefs.GetInt("coins",0);
-							if(coins-prizeShorts[i]>=0){
+							if(coins-priceShorts[i]>=0){
 								audio.PlayOneShot(coinsAudio);
 								Memory.setOwnedShorts(strShorts[i]);
 								ownShorts[i]=1;
-								coins-=prizeShorts[i];
+								coins-=priceShorts[i];
 								PlayerPrefs.SetInt("coins",coins);
                                 PlayerPrefs.Save();
                                 Memory.setWearShorts(strShorts[i]);
@@ -272,7 +272,7 @@ public class Shop : MonoBehaviour {
 						GUI.skin = coin;
 						GUI.Box (new Rect ((Screen.width / 10) + (i * buttonWidth + buttonWidth / 5)-(3*buttonWidth), Screen.height-(buttonWidth / 4.8f), buttonWidth / 5, buttonWidth / 5), string.Empty);
 						GUI.skin = none;
-						GUI.Box (new Rect ((Screen.width / 10) + (i * buttonWidth)-(3*buttonWidth), Screen.height-(buttonWidth / 4.8f), buttonWidth, buttonWidth / 5), string.Empty + prizeShorts [i]);
+						GUI.Box (new Rect ((Screen.width / 10) + (i * buttonWidth)-(3*buttonWidth), Screen.height-(buttonWidth / 4.8f), buttonWidth, buttonWidth / 5), string.Empty + priceShorts [i]);
 					}
 				}
 			}
